@@ -1,6 +1,7 @@
 using System.Drawing;
 using Microsoft.DirectX;
 using Microsoft.DirectX.Direct3D;
+using Font = System.Drawing.Font;
 using Viewer.Engine.Reading;
 
 namespace Viewer.Engine.Hud
