@@ -44,7 +44,9 @@ namespace Viewer.Tests
             myFramework.Render();
 
             Matrix sicht = StartForm.device.Transform.View;
-            Assert.Equal(Matrix.LookAtLH(new Vector3(0, -8000, 4000), Kamera.CamTarget, Kamera.CamUpVector).M43, sicht.M43, 3);
+            Matrix erwartet = Matrix.LookAtLH(new Vector3(0, -8000, 4000), Kamera.CamTarget, Kamera.CamUpVector);
+            Assert.Equal(erwartet.M42, sicht.M42, 3);
+            Assert.Equal(erwartet.M43, sicht.M43, 3);
             Stats stats = Geraete.Feld<Stats>(myFramework, "stats");
             Assert.Equal("Time: 04:59", stats.my_Main.TextListe[0].s_Text);
             Assert.Equal("Score: Home 2:1 Away", stats.my_Main.TextListe[1].s_Text);

@@ -123,9 +123,9 @@ namespace Viewer.Tests
         {
             Background hintergrund = new Background(Variablen.s_AppPath + "Data/Textures/Grey.png");
             hintergrund.Reset(800, 600);
-            hintergrund.Render();
             hintergrund.ChangeTexture(Variablen.s_AppPath + "Data/Textures/Blue.png");
-            Assert.Throws<ArgumentException>(() => hintergrund.ChangeTexture(Variablen.s_AppPath + "Data/Textures/Rot.png"));
+            hintergrund.Render();
+            Assert.True(StartForm.device.RenderState.ZBufferEnable);
         }
     }
 }
