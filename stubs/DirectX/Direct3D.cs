@@ -27,6 +27,20 @@ namespace Microsoft.DirectX.Direct3D
     public enum MeshFlags { SystemMemory }
     public enum VertexFormats { PositionNormalTextured, TransformedTextured }
 
+    /// <summary>
+    /// The device is lost and can't be reset yet
+    /// </summary>
+    public class DeviceLostException : DirectXException
+    {
+    }
+
+    /// <summary>
+    /// The device is lost and can be reset now
+    /// </summary>
+    public class DeviceNotResetException : DirectXException
+    {
+    }
+
     public class PresentParameters
     {
         public bool Windowed;
@@ -136,6 +150,26 @@ namespace Microsoft.DirectX.Direct3D
         public Device(int adapter, DeviceType deviceType, Control renderWindow, CreateFlags behaviorFlags, params PresentParameters[] presentationParameters)
         {
             myFenster = renderWindow;
+            PresentationParameters = presentationParameters[0];
+        }
+
+        public PresentParameters PresentationParameters { get; private set; }
+
+        /// <summary>
+        /// Throws when the device is lost; the stand-in never loses its device
+        /// </summary>
+        public void TestCooperativeLevel()
+        {
+        }
+
+        /// <summary>
+        /// Resets the device with new parameters: DeviceLost before, DeviceReset after
+        /// </summary>
+        public void Reset(params PresentParameters[] presentationParameters)
+        {
+            DeviceLost?.Invoke(this, EventArgs.Empty);
+            PresentationParameters = presentationParameters[0];
+            DeviceReset?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -337,6 +371,14 @@ namespace Microsoft.DirectX.Direct3D
         {
         }
 
+        /// <summary>
+        /// Releases the mesh: it draws no more
+        /// </summary>
+        public void Dispose()
+        {
+            myDevice = null;
+        }
+
         public void DrawSubset(int attributeID)
         {
             myDevice.ZeichnePunkt();
@@ -356,6 +398,14 @@ namespace Microsoft.DirectX.Direct3D
         {
             myDevice = device;
             mySchrift = font;
+        }
+
+        /// <summary>
+        /// Releases the font: it writes no more
+        /// </summary>
+        public void Dispose()
+        {
+            mySchrift = null;
         }
 
         public void DrawText(Sprite sprite, string text, int x, int y, Color color)

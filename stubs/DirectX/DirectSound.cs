@@ -75,8 +75,12 @@ namespace Microsoft.DirectX.DirectSound
             get { return new BufferStatus { Playing = myUhr.IsRunning && Position < d_Laenge }; }
         }
 
+        /// <summary>
+        /// Releases the buffer: later calls fail
+        /// </summary>
         public void Dispose()
         {
+            myUhr = null;
         }
     }
 

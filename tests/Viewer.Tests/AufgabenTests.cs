@@ -135,8 +135,9 @@ namespace Viewer.Tests
             Taste(myTastatur, Keys.E, 3);
             Assert.Equal(1, Reader.i_Readinterval);
 
+            // Tab länger als ein Bild gehalten sperrt nur einmal
             Geraete.Fenster.Taste(Keys.Tab, true);
-            Taste(myTastatur, Keys.A, 1);
+            Taste(myTastatur, Keys.A, 2);
             Geraete.Fenster.Taste(Keys.Tab, false);
             Taste(myTastatur, Keys.A, 1);
             Assert.Equal(0, Tastatur.ZRotate);

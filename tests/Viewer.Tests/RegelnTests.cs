@@ -69,6 +69,9 @@ namespace Viewer.Tests
             Assert.True(sounds.MySounds[0].IsPlaying);
             Assert.True(sounds.Stop(0));
             Assert.False(sounds.MySounds[0].IsPlaying);
+            Sounds fangesang = sounds.MySounds[0];
+            fangesang.Dispose();
+            Assert.True(fangesang.Disposed);
         }
 
         [Fact]

@@ -55,6 +55,7 @@ namespace Viewer.Engine.Hud{
         /// Free Font
         /// </summary>
         public void Freigeben(){
+            if (myFont != null) myFont.Dispose();
             myFont = null;
         }
 
@@ -63,6 +64,7 @@ namespace Viewer.Engine.Hud{
         /// </summary>
         /// <param name="thisFont">New Font</param>
         public void Groese(Font thisFont){
+            if (myFont != null) myFont.Dispose();
             myFont = new D3D.Font(StartForm.device, thisFont);
         }
 
@@ -96,6 +98,7 @@ namespace Viewer.Engine.Hud{
         /// Resets the Hud Text to an active State
         /// </summary>
         public void Reset(){
+            if (myFont != null) myFont.Dispose();
             myFont = new D3D.Font(StartForm.device, SysFont);
         }
 

@@ -18,8 +18,9 @@ namespace Viewer.Engine.Hud{
                     if (TextListe[i].Name == Name)
                         return TextListe[i];
                 }
+                return TextListe[0];
             }
-            return TextListe[0];
+            return null;
         }
 
         /// <summary>
@@ -75,8 +76,10 @@ namespace Viewer.Engine.Hud{
         /// <param name="Name">Name of the HudText Object</param>
         public void TextLöschen(string Name){
             for (int i = 0; i < TextListe.Count; i++){
-                if (TextListe[i].Name == Name)
+                if (TextListe[i].Name == Name){
                     TextListe.RemoveAt(i);
+                    i--;
+                }
             }
         }
     }

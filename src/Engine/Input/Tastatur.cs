@@ -14,6 +14,7 @@ namespace Viewer.Engine.Input{
         public static float ZRotate = 0.0f;
         private Stats stats;
         private bool b_CamFix = false;
+        private bool b_TabGedrueckt = false;
 
         /// <summary>
         /// Constructor
@@ -32,10 +33,11 @@ namespace Viewer.Engine.Input{
         {
             KeyboardState key = StartForm.keyb.GetCurrentKeyboardState();
 
-            if (key[Key.Tab]){
+            if (key[Key.Tab] && !b_TabGedrueckt){        //nur beim Drücken umschalten, nicht je Bild
                 if (b_CamFix) b_CamFix = false;
                 else b_CamFix = true;
             }
+            b_TabGedrueckt = key[Key.Tab];
 
             if (!b_CamFix){
                 if (key[Key.Q])                      //Tasteneinlesen für Refreshrate

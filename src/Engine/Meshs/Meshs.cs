@@ -16,6 +16,16 @@ namespace Viewer.Engine.Meshs
         }
         public void Freigeben()
         {
+            if (mesh != null)
+                mesh.Dispose();
+            if (MeshTexturen != null)
+            {
+                for (int i = 0; i < MeshTexturen.Length; i++)
+                {
+                    if (MeshTexturen[i] != null)
+                        MeshTexturen[i].Dispose();
+                }
+            }
             mesh = null;
             MeshMaterialien = null;
             MeshTexturen = null;
@@ -52,6 +62,8 @@ namespace Viewer.Engine.Meshs
                 throw new Exception("Das Mesh/Die Datei, welches geladen werden soll existiert nicht!");
             }
             ExtendedMaterial[] extendedMaterials = null;
+            if (mesh != null)
+                mesh.Dispose();
             mesh = Mesh.FromFile(Engine.Reading.Variablen.s_AppPath + DateiName, MeshFlags.SystemMemory, StartForm.device, out extendedMaterials);
             mesh.ComputeNormals();
             if (MeshTexturen == null)

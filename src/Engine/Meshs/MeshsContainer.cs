@@ -31,7 +31,7 @@ namespace Viewer.Engine.Meshs{
         /// <param name="DateiName">Filename</param>
         /// <returns>Mesh Object</returns>
         public Meshs MeshAbrufen(string DateiName){
-            if ((DateiName != "") && (MeshListe.Count >= 0)){
+            if ((DateiName != "") && (MeshListe.Count > 0)){
                 for (int i = 0; i < MeshListe.Count; i++){
                     if (MeshListe[i].DateiName == DateiName){
                         return MeshListe[i];
@@ -69,6 +69,7 @@ namespace Viewer.Engine.Meshs{
                 for (int i = 0; i < MeshListe.Count; i++){
                     if (MeshListe[i].DateiName == DateiName){
                         MeshListe.RemoveAt(i);
+                        i--;
                     }
                 }
             }

@@ -29,8 +29,8 @@ namespace Viewer.Engine.Sound{
         /// </summary>
         public virtual void Dispose()
         {
-            MyBuffer.Dispose();
             MyBuffer.Stop();
+            MyBuffer.Dispose();
             MyBuffer = null;
             isDisposed = true;
         }

@@ -121,6 +121,7 @@ namespace Viewer.Engine.World{
         /// </summary>
         public void Reset(){
             GrafikSpielfeld();
+            tex_Spielfed.Dispose();
             TexturSpielfed();
             
             for (int i = 0; i < myObjekte.Count; i++){

@@ -25,9 +25,10 @@ namespace Viewer.Engine.Graphics
 
         public void ChangeTexture(string Filename)
         {
+            Texture myNeueTextur = TextureLoader.FromFile(StartForm.device, Filename);
             TextureName = Filename;
             myTexture.Dispose();
-            myTexture = TextureLoader.FromFile(StartForm.device, TextureName);
+            myTexture = myNeueTextur;
         }
 
         public void Render()

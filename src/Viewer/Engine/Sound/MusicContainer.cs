@@ -64,6 +64,10 @@ namespace Viewer.Engine.Sound
 
         public void RemoveAllMusic()
         {
+            for (int i = 0; i < this.MyMusics.Count; i++)
+            {
+                this.MyMusics[i].Dispose();
+            }
             this.MyMusics.Clear();
         }
 
@@ -71,6 +75,7 @@ namespace Viewer.Engine.Sound
         {
             if (index < this.MyMusics.Count && (index >= 0))
             {
+                this.MyMusics[index].Dispose();
                 this.MyMusics.RemoveAt(index);
                 return true;
             }

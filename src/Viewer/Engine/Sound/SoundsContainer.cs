@@ -33,8 +33,9 @@ namespace Viewer.Engine.Sound
                         return this.MySounds[i];
                     }
                 }
+                return this.MySounds[0];
             }
-            return this.MySounds[0];
+            return null;
         }
 
         public bool Play(int index)
@@ -65,6 +66,10 @@ namespace Viewer.Engine.Sound
 
         public void RemoveAllSounds()
         {
+            for (int i = 0; i < this.MySounds.Count; i++)
+            {
+                this.MySounds[i].Dispose();
+            }
             this.MySounds.Clear();
         }
 
@@ -72,6 +77,7 @@ namespace Viewer.Engine.Sound
         {
             if (index < this.MySounds.Count && (index >= 0))
             {
+                this.MySounds[index].Dispose();
                 this.MySounds.RemoveAt(index);
                 return true;
             }

@@ -42,11 +42,12 @@ namespace Viewer
             {
                 try
                 {
-                    RegistryKey MyRegistry = Registry.LocalMachine;
-                    MyRegistry = MyRegistry.OpenSubKey("SOFTWARE", true);
-                    MyRegistry = MyRegistry.CreateSubKey("SyraTor");
-                    MyRegistry = MyRegistry.CreateSubKey("Demotool");
-                    MyRegistry.SetValue("Version", "1.0.0.4");
+                    using (RegistryKey MySoftware = Registry.LocalMachine.OpenSubKey("SOFTWARE", true))
+                    using (RegistryKey MySyraTor = MySoftware.CreateSubKey("SyraTor"))
+                    using (RegistryKey MyRegistry = MySyraTor.CreateSubKey("Demotool"))
+                    {
+                        MyRegistry.SetValue("Version", "1.0.0.4");
+                    }
 
                     Process.Start("Updater.exe");
                 }
@@ -167,15 +168,28 @@ namespace Viewer
         {
             if (device != null)
             {
-                // mache alles dunkel
-                device.Clear(ClearFlags.Target | ClearFlags.ZBuffer, Color.Black, 1.0f, 0);
+                try
+                {
+                    device.TestCooperativeLevel();
 
-                device.BeginScene();
+                    // mache alles dunkel
+                    device.Clear(ClearFlags.Target | ClearFlags.ZBuffer, Color.Black, 1.0f, 0);
 
-                myFramework.Render();
+                    device.BeginScene();
 
-                device.EndScene();
-                device.Present();
+                    myFramework.Render();
+
+                    device.EndScene();
+                    device.Present();
+                }
+                catch (DeviceLostException)
+                {
+                    // device verloren: kein bild, bis es sich zurücksetzen lässt
+                }
+                catch (DeviceNotResetException)
+                {
+                    device.Reset(device.PresentationParameters);
+                }
             }
         }
 
@@ -184,11 +198,9 @@ namespace Viewer
         /// </summary>
         protected virtual void RestoreDeviceObjects(object sender, EventArgs e)
         {
-            if (!InitializeGraphics())
-            {
-                MessageBox.Show("Error while initializing Direct3D!");
-                return;
-            }
+            // das device bleibt dasselbe, nur seine render-states sind nach dem zurücksetzen verloren
+            device.RenderState.Lighting = false;
+            device.RenderState.FillMode = FillMode.Solid;
         }
 
 
