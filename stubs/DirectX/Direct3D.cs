@@ -141,6 +141,7 @@ namespace Microsoft.DirectX.Direct3D
         public Transforms Transform = new Transforms();
         public Material Material;
         public VertexFormats VertexFormat;
+        public PresentParameters PresentationParameters;
 
         public event EventHandler DeviceLost;
         public event EventHandler DeviceReset;
@@ -152,8 +153,6 @@ namespace Microsoft.DirectX.Direct3D
             myFenster = renderWindow;
             PresentationParameters = presentationParameters[0];
         }
-
-        public PresentParameters PresentationParameters { get; private set; }
 
         /// <summary>
         /// Throws when the device is lost; the stand-in never loses its device
@@ -167,9 +166,15 @@ namespace Microsoft.DirectX.Direct3D
         /// </summary>
         public void Reset(params PresentParameters[] presentationParameters)
         {
-            DeviceLost?.Invoke(this, EventArgs.Empty);
+            if (DeviceLost != null)
+            {
+                DeviceLost(this, EventArgs.Empty);
+            }
             PresentationParameters = presentationParameters[0];
-            DeviceReset?.Invoke(this, EventArgs.Empty);
+            if (DeviceReset != null)
+            {
+                DeviceReset(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>

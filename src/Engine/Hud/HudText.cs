@@ -64,7 +64,7 @@ namespace Viewer.Engine.Hud{
         /// </summary>
         /// <param name="thisFont">New Font</param>
         public void Groese(Font thisFont){
-            if (myFont != null) myFont.Dispose();
+            Freigeben();
             myFont = new D3D.Font(StartForm.device, thisFont);
         }
 
@@ -98,7 +98,7 @@ namespace Viewer.Engine.Hud{
         /// Resets the Hud Text to an active State
         /// </summary>
         public void Reset(){
-            if (myFont != null) myFont.Dispose();
+            Freigeben();
             myFont = new D3D.Font(StartForm.device, SysFont);
         }
 
