@@ -41,7 +41,6 @@ namespace Viewer.Engine.Hud{
         /// <param name="FontUndGroese">Font to render</param>
         /// <param name="Farbe">Color</param>
         public HudText(string Name, string Text, int X, int Y, Font FontUndGroese, Color Farbe){
-            s_Text = "";
             s_Text = Text;
             s_Name = Name;
             i_posX = X;

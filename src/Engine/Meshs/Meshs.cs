@@ -36,9 +36,7 @@ namespace Viewer.Engine.Meshs
             {
                 if (MeshMaterialien[i].DiffuseColor.Alpha < 1)
                 {
-                    Material second = MeshMaterialien[i];
-                    second.DiffuseColor = new ColorValue(second.DiffuseColor.Red, second.DiffuseColor.Green, second.DiffuseColor.Blue, second.DiffuseColor.Alpha);
-                    StartForm.device.Material = second;
+                    StartForm.device.Material = MeshMaterialien[i];
                     StartForm.device.SetTexture(0, MeshTexturen[i]);
                     StartForm.device.RenderState.DiffuseMaterialSource = ColorSource.Material;
                     StartForm.device.RenderState.AlphaBlendEnable = true;

@@ -19,7 +19,7 @@ namespace Viewer.Engine.World{
         List<Objekte> myObjekte = new List<Objekte>();
         SoundsContainer mySounds = new SoundsContainer();
         Material material;
-        Texture tex_Spielfed;
+        Texture tex_Spielfeld;
 
         /// <summary>
         /// Constructor
@@ -28,7 +28,7 @@ namespace Viewer.Engine.World{
             InitializeGraphics();
             InitializeSounds();
             GrafikSpielfeld();
-            TexturSpielfed();
+            TexturSpielfeld();
             StadObjekte();
             myMatrix = Matrix.Translation(0.0f, 0.0f, 0.0f);
         }
@@ -93,7 +93,7 @@ namespace Viewer.Engine.World{
             SetupWorld(Matrix.Translation(0.0f, 0.0f, 0.0f) * Matrix.RotationZ(Input.Tastatur.ZRotate));
 
             StartForm.device.VertexFormat = CustomVertex.PositionNormalTextured.Format;
-            StartForm.device.SetTexture(0, tex_Spielfed);
+            StartForm.device.SetTexture(0, tex_Spielfeld);
             
             StartForm.device.DrawUserPrimitives(PrimitiveType.TriangleList, 2, g_Spielfeld);                        //Render Spielfeld
             for (int i = 0; i < myObjekte.Count; i++){
@@ -121,8 +121,8 @@ namespace Viewer.Engine.World{
         /// </summary>
         public void Reset(){
             GrafikSpielfeld();
-            tex_Spielfed.Dispose();
-            TexturSpielfed();
+            tex_Spielfeld.Dispose();
+            TexturSpielfeld();
             
             for (int i = 0; i < myObjekte.Count; i++){
                 myObjekte[i].Reset();
@@ -167,13 +167,13 @@ namespace Viewer.Engine.World{
         /// <summary>
         /// Setup Texture and Material
         /// </summary>
-        private void TexturSpielfed(){
+        private void TexturSpielfeld(){
             material = new Material();
             material.Diffuse = Color.White;
             material.Specular = Color.LightGray;
             material.SpecularSharpness = 15.0f;
             StartForm.device.Material = material;
-            tex_Spielfed = TextureLoader.FromFile(StartForm.device, Reading.Variablen.s_AppPath + "Data/Textures/Rasen.png");
+            tex_Spielfeld = TextureLoader.FromFile(StartForm.device, Reading.Variablen.s_AppPath + "Data/Textures/Rasen.png");
         }
     }
 }
