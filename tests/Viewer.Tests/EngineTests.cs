@@ -12,11 +12,11 @@ using Xunit;
 namespace Viewer.Tests
 {
     /// <summary>
-    /// Die Regeln, auf denen die Aufgaben stehen
+    /// Die Bausteine der Engine: Container, Meshs, Musik, Objekte und Hintergrund
     /// </summary>
-    public class RegelnTests
+    public class EngineTests
     {
-        public RegelnTests()
+        public EngineTests()
         {
             Assert.NotNull(Geraete.Fenster);
         }

@@ -15,11 +15,11 @@ using Xunit;
 namespace Viewer.Tests
 {
     /// <summary>
-    /// Eine Prüfung je Aufgabe, durch die Klassen, wie Framework sie verbindet
+    /// Szene, Hud, Spielverlauf, Datenbank und Tasten, durch die Klassen, wie Framework sie verbindet
     /// </summary>
-    public class AufgabenTests
+    public class FrameworkTests
     {
-        public AufgabenTests()
+        public FrameworkTests()
         {
             Assert.NotNull(Geraete.Fenster);
             Reader.i_Readinterval = 1;
